@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Security.Permissions;
 
 
@@ -17,3 +18,4 @@ using System.Security.Permissions;
 [assembly: AssemblyFileVersion("1.0.0.0")]
 [assembly: SecurityPermission(SecurityAction.RequestMinimum, UnmanagedCode = true)]
 [assembly: CLSCompliant(false)]
+[assembly: Guid("6a7c8e7a-b5e3-40af-b426-71c441be3343")]
