@@ -43,8 +43,7 @@ namespace QuickLaunch_FenleTor
                             && Properties.Settings.Default.UserAgreement)
                         {
                             string url = "http://" + ConfigurationManager.AppSettings["LoginURL"] + "/quick-launch-login/?Username=" + Uri.EscapeDataString(Properties.Settings.Default.Username) + "&Password=" + Uri.EscapeDataString(Properties.Settings.Default.Password);
-                            var psi = new ProcessStartInfo(url);
-                            Process.Start(psi);
+                            Process.Start(url);
                             return;
 
                         }
