@@ -51,7 +51,7 @@ public class ProgramTests
     [Fact]
     public void SavedLoginOpensTheQuickLaunchUrl()
     {
-        var browser = "http:/localhost:8000/quick-launch-login/?Username=a%20b&Password=p%26w";
+        var browser = "https:/localhost:8000/quick-launch-login/?Username=a%20b&Password=p%26w";
         Directory.CreateDirectory(Path.GetDirectoryName(browser));
         File.WriteAllText(browser, "#!/bin/sh\ntouch opened\n");
         Process.Start("chmod", "+x " + browser).WaitForExit();

@@ -42,7 +42,7 @@ namespace QuickLaunch_FenleTor
                             && !string.IsNullOrEmpty(Properties.Settings.Default.Password) 
                             && Properties.Settings.Default.UserAgreement)
                         {
-                            string url = "http://" + ConfigurationManager.AppSettings["LoginURL"] + "/quick-launch-login/?Username=" + Uri.EscapeDataString(Properties.Settings.Default.Username) + "&Password=" + Uri.EscapeDataString(Properties.Settings.Default.Password);
+                            string url = "https://" + ConfigurationManager.AppSettings["LoginURL"] + "/quick-launch-login/?Username=" + Uri.EscapeDataString(Properties.Settings.Default.Username) + "&Password=" + Uri.EscapeDataString(Properties.Settings.Default.Password);
                             Process.Start(url);
                             return;
 
